@@ -14,6 +14,7 @@ public class PomerajSlajder : MonoBehaviour {
 
     void FixedUpdate() {
         if (pzScene.pomeraj) {
+            PomeramoKontejner();
         }
     }
     private void PomeramoKontejner() {
@@ -44,11 +45,11 @@ public class PomerajSlajder : MonoBehaviour {
         } else {
             // Past either bound, the container snaps to the bound it crossed and the indicator
             // goes to the matching end.
-            if (pzScene.granica_desno > pzScene.pomeramo.x) {
+            if (pzScene.pomeramo.x > pzScene.granica_levo) {
                 GameObject.Find("Kontejner").transform.position = new Vector3(pzScene.granica_levo, GameObject.Find("Kontejner").transform.position.y, GameObject.Find("Kontejner").transform.position.z);
                 GameObject.Find("ImgSlider").transform.position = new Vector3(pzScene.pocetnaPozZaSkrol, GameObject.Find("ImgSlider").transform.position.y, GameObject.Find("ImgSlider").transform.position.z);
             } else {
-                if (pzScene.pomeramo.x > pzScene.granica_levo) {
+                if (pzScene.granica_desno > pzScene.pomeramo.x) {
                     GameObject.Find("Kontejner").transform.position = new Vector3(pzScene.granica_desno, GameObject.Find("Kontejner").transform.position.y, GameObject.Find("Kontejner").transform.position.z);
                     GameObject.Find("ImgSlider").transform.position = new Vector3(pzScene.krajnjaPozZaSkrol, GameObject.Find("ImgSlider").transform.position.y, GameObject.Find("ImgSlider").transform.position.z);
                 }

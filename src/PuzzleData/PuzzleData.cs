@@ -19,7 +19,8 @@ namespace PuzzleData
 	{
 		ispupcenje,
 		udubljenje,
-		ravno
+		ravno,
+		Nista
 	}
 	
 }
