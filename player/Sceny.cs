@@ -206,6 +206,9 @@ static class Sceny
             SaSprajtom(Obj("backCheck", cek), Sprajt("check"), i == 1);
         }
 
+        // The more-games list scrolls through MoreGames' parent.
+        Obj("MoreGames", Obj("MoreGamesContainer"));
+
         GameObject dzuboks = Obj("JukeBoxGamesContainer");
         GameObject lista = Obj("Playlist", dzuboks);
         for (int i = 1; i <= BrojPesama; i++)

@@ -45,6 +45,11 @@ public static class KupovinaSlika
 			string sveOtvorene = PlayerPrefs.GetString("OTVORENE", string.Empty);
 			PlayerPrefs.SetString("OTVORENE", sveOtvorene + _naziv + ";");
 			Debug.Log("OTVORENA SLIKA: " + _naziv);
+			// Open for good: the gallery's lock comes off now, not only on its next visit.
+			if (PodesiScenu.scene == "GalleryPage")
+			{
+				GameObject.Find("Main Camera").GetComponent<GalleryScene>().ProveriOtkljucane();
+			}
 		}
 	}
 }

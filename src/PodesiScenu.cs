@@ -3062,7 +3062,7 @@ public class PodesiScenu : MonoBehaviour {
 				
 				int slika = System.Convert.ToInt32(GameObject.Find("maskaZaIgru").GetComponent<SpriteRenderer>().sprite.name);
 				
-				if(slika>=15 && slika<=30)
+				if(slika>=16 && slika<=30)
 					GameObject.Find("maskaZaIgru").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Main Camera").GetComponentInParent<PomeranjeStranice>().maskeZaSlike[slika-16];
 			}
 		}

@@ -93,6 +93,18 @@ public class Puzzle : MonoBehaviour
 	{
 		int[] dimenzije = { Podesavanja.dimenzija_01, Podesavanja.dimenzija_02, Podesavanja.dimenzija_03, Podesavanja.dimenzija_04, Podesavanja.dimenzija_05, Podesavanja.dimenzija_06, Podesavanja.dimenzija_07, Podesavanja.dimenzija_08 };
 		int n = dimenzije[PlayerPrefs.GetInt("PuzzleLEvel", 2) - 1];
+		bool ucitaj = PlayerPrefs.GetString("LoadGame") == "Yes" && PlayerPrefs.HasKey("pp_r000X");
+		if (ucitaj)
+		{
+			// A saved game keeps its own level (the Cut panel may have changed PuzzleLEvel since):
+			// SaveGame wrote every piece, so their count is n · n.
+			int sacuvano = 0;
+			while (PlayerPrefs.HasKey("pp_r" + sacuvano.ToString().PadLeft(3, '0') + "X"))
+			{
+				sacuvano++;
+			}
+			n = (int)System.Math.Round(System.Math.Sqrt(sacuvano));
+		}
 		brojKomX = n;
 		ukupanBrKom = n * n;
 		AllPuzzlePieces = new PuzzlePieceData[ukupanBrKom];
@@ -161,7 +173,7 @@ public class Puzzle : MonoBehaviour
 			traka[j] = t;
 		}
 
-		if (PlayerPrefs.GetString("LoadGame") == "Yes" && PlayerPrefs.HasKey("pp_r000X"))
+		if (ucitaj)
 		{
 			Debug.Log("Ucitavam sacuvanu igru");
 			// The keys of PodesiScenu.SaveGame: par_###X/Y/Z, pp_r###X/Y/Z, and par_###pp_r### for each member.

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 public sealed class Igra : IDisposable
@@ -44,6 +45,17 @@ public sealed class Igra : IDisposable
         }
         return izlaz.Result + greske.Result;
     }
+
+    /// <summary>A stored PlayerPrefs value ("s" strings, "i" ints, "f" floats), or null.</summary>
+    public string Pref(string kljuc, string vrsta = "s")
+    {
+        using JsonDocument d = JsonDocument.Parse(File.ReadAllText(Path.Combine(Podaci, "PlayerPrefs.json")));
+        return d.RootElement.TryGetProperty(vrsta, out JsonElement deo) && deo.TryGetProperty(kljuc, out JsonElement v)
+            ? v.ToString() : null;
+    }
+
+    /// <summary>Every `show NAME` line (or line starting "NAME: ") of a run, in order.</summary>
+    public static string[] Sve(string izlaz, string ime) => izlaz.Split('\n').Where(l => l.StartsWith(ime + ": ")).ToArray();
 
     /// <summary>The last `show NAME` line of a run.</summary>
     public static string Prikaz(string izlaz, string ime) =>

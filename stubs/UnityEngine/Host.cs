@@ -38,8 +38,8 @@ namespace UnityEngine
 
         public static void Print(string line) { Output?.Invoke(line); }
 
-        /// <summary>Runs one frame (1/60 s): input edges, Awake/OnEnable already done, Start, Update,
-        /// coroutines, FixedUpdate and triggers, then the end of the frame (Destroy, scene loads).</summary>
+        /// <summary>Runs one frame (1/60 s): Start for new scripts, FixedUpdate and triggers, Update,
+        /// coroutines, then the end of the frame (Destroy, PlayerPrefs saved, a scene load).</summary>
         public static void RunFrame() { Engine.RunFrame(); }
     }
 }
