@@ -104,7 +104,7 @@ static class Program
     static void Dodir(GameObject go, Vector3? cilj)
     {
         // Every tappable thing in a scene has a collider; one added here stands in for it.
-        if (Ima<Collider>(go) == null)
+        if (!go.TryGetComponent(out Collider _))
         {
             go.AddComponent<BoxCollider>();
         }
@@ -189,8 +189,8 @@ static class Program
     {
         Transform t = go.transform;
         string s = go.name + ": position " + V(t.position)  + ", scale " + V(t.localScale) + ", rotation " + V(t.eulerAngles) + ", active " + go.activeInHierarchy;
-        Renderer r = Ima<Renderer>(go);
-        TextMesh tm = Ima<TextMesh>(go);
+        go.TryGetComponent(out Renderer r);
+        go.TryGetComponent(out TextMesh tm);
         if (r != null)
         {
             s += ", renderer " + (r.enabled ? "on" : "off");
@@ -199,8 +199,7 @@ static class Program
         {
             s += ", no renderer";
         }
-        Collider c = Ima<Collider>(go);
-        if (c != null)
+        if (go.TryGetComponent(out Collider c))
         {
             s += ", collider " + (c.enabled ? "on" : "off");
         }
@@ -230,13 +229,6 @@ static class Program
             PlayerPrefs.Save();
             Environment.Exit(0);
         }
-    }
-
-    /// <summary>The object's own component, or null: unlike GetComponent, adds nothing.</summary>
-    static T Ima<T>(GameObject go) where T : Component
-    {
-        T k = go.GetComponentInParent<T>();
-        return k != null && k.gameObject == go ? k : null;
     }
 
     /// <summary>The object NAME, or a path to a child, as in Unity: slika4/Kupi/katanac.</summary>

@@ -122,7 +122,7 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a script's method by name, private ones too; null when it has none.</summary>
-        internal static object Pozovi(MonoBehaviour mb, string ime, object arg = null, bool saArg = false)
+        internal static object Pozovi(MonoBehaviour mb, string ime, object arg = null)
         {
             MethodInfo m = Metoda(mb.GetType(), ime);
             if (m == null) return null;
@@ -155,14 +155,14 @@ namespace UnityEngine
         }
 
         /// <summary>SendMessage: every script on the object with that method; an IEnumerator one runs as a coroutine.</summary>
-        internal static void Posalji(GameObject go, string ime, object arg, bool saArg)
+        internal static void Posalji(GameObject go, string ime, object arg)
         {
             bool primljeno = false;
             foreach (MonoBehaviour mb in go.komponente.OfType<MonoBehaviour>().ToList())
             {
                 if (Metoda(mb.GetType(), ime) == null) continue;
                 primljeno = true;
-                if (Pozovi(mb, ime, arg, saArg) is IEnumerator e) Pokreni(mb, e, ime);
+                if (Pozovi(mb, ime, arg) is IEnumerator e) Pokreni(mb, e, ime);
             }
             if (!primljeno) Host.Print("SendMessage " + ime + " has no receiver!");
         }
@@ -235,7 +235,7 @@ namespace UnityEngine
                     if (jeste) unutra.Add((okidac, telo));
                     else unutra.Remove((okidac, telo));
                     foreach (MonoBehaviour mb in go.komponente.OfType<MonoBehaviour>().ToList())
-                        if (Radi(mb)) Pozovi(mb, jeste ? "OnTriggerEnter" : "OnTriggerExit", telo, true);
+                        if (Radi(mb)) Pozovi(mb, jeste ? "OnTriggerEnter" : "OnTriggerExit", telo);
                 }
             }
         }

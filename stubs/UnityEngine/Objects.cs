@@ -118,6 +118,12 @@ namespace UnityEngine
             return AddComponent(tip);
         }
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+        /// <summary>Finds the component without adding one.</summary>
+        public bool TryGetComponent<T>(out T component) where T : Component
+        {
+            component = NadjiKomponentu(typeof(T)) as T;
+            return component != null;
+        }
 
         public T GetComponentInParent<T>() where T : Component
         {
@@ -126,8 +132,8 @@ namespace UnityEngine
             return null;
         }
 
-        public void SendMessage(string methodName) => Engine.Posalji(this, methodName, null, false);
-        public void SendMessage(string methodName, object value) => Engine.Posalji(this, methodName, value, true);
+        public void SendMessage(string methodName) => Engine.Posalji(this, methodName, null);
+        public void SendMessage(string methodName, object value) => Engine.Posalji(this, methodName, value);
     }
 
     public class Component : Object
@@ -171,7 +177,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
         public Coroutine StartCoroutine(string methodName, object value)
         {
-            object rezultat = Engine.Pozovi(this, methodName, value, value != null);
+            object rezultat = Engine.Pozovi(this, methodName, value);
             return rezultat is IEnumerator e ? Engine.Pokreni(this, e, methodName) : null;
         }
         public void StopCoroutine(string methodName) =>
