@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Which way the gallery's panel animation runs next: down, up, or down reversed.
+/// Which way the settings panel's animation runs next: down, up, or down reversed.
+/// Reset clears the two downward flags and keeps pocniAnimacijuNaGore, which tells SettingsAnim in the game whether the panel is open.
 /// </summary>
 public static class AnimationSettings
 {
@@ -12,7 +13,6 @@ public static class AnimationSettings
 	public static void Reset()
 	{
 		pocniAnimacijuNaDole = false;
-		pocniAnimacijuNaGore = false;
 		pocniAnimacijuNaDoleObrnuto = false;
 	}
 }

@@ -306,6 +306,18 @@ public class IgraTest
         Assert.DoesNotContain("Scene: GalleryPage", Posle(izlaz, "tap FirstPlayButton"));
     }
 
+    [Fact]
+    public void DugmePodesavanjaOtvaraIZatvaraPanelPaEscapePitaZaIzlaz()
+    {
+        using var igra = new Igra();
+        string izlaz = igra.Pokreni(Partija(1, "drag pp_r000 0 1", "tap settingsButton", "show SettingsContainer",
+            "tap settingsButton", "show SettingsContainer", "key Escape", "show ExitText"));
+        string[] panel = Igra.Sve(izlaz, "SettingsContainer");
+        Assert.Equal(-49.31, Igra.Pozicija(panel[0], "SettingsContainer").y, 2);
+        Assert.Equal(0, Igra.Pozicija(panel[1], "SettingsContainer").y, 2);
+        Assert.EndsWith("text \"Leave the game?\"", Igra.Prikaz(izlaz, "ExitText"));
+    }
+
     // ---- 10 Save and resume
 
     [Fact]
