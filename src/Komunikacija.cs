@@ -174,9 +174,8 @@ public class Komunikacija : MonoBehaviour {
 
     public void SetListOfInstalledAppsLength(string s)
     {
-        // Replaces the array but does not reset the write index, so a second list starts writing
-        // past its start.
         listOfInstalledAps = new string[Int32.Parse(s)];
+        brElemenataListe = 0;
     }
 
     public void PodesiJezik(string jezik)

@@ -171,6 +171,18 @@ public class TelefonTest
         Assert.DoesNotContain("Exception in", izlaz);
     }
 
+    [Fact]
+    public void DrugaListaAplikacijaZamenjujePrvu()
+    {
+        using var igra = new Igra();
+        string izlaz = igra.Pokreni("send _init SetListOfInstalledAppsLength 1", "send _init SetListOfInstalledApps com.viber.voip",
+            "send _init SetListOfInstalledAppsLength 1", "send _init SetListOfInstalledApps com.whatsapp",
+            "tap slika1", "tap FirstPlayButton", "wait 1", "show com.whatsapp", "show com.viber.voip");
+        Assert.Equal(4, Igra.Pozicija(izlaz, "com.whatsapp").y, 2);
+        Assert.Equal(0, Igra.Pozicija(izlaz, "com.viber.voip").y, 2);
+        Assert.DoesNotContain("Exception in", izlaz);
+    }
+
     [Theory]
     [InlineData("Set_Dim_1 3", "-1.8", "Pieces: 9")]
     [InlineData("Set_Dim_8 10", "1.8", "Pieces: 100")]
