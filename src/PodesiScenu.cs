@@ -4255,11 +4255,13 @@ public class PodesiScenu : MonoBehaviour {
 
     public void ShowUnlockDialog()
     {
+        ProVideo = true;
         GameObject.Find("ProContainerSaVideoOpcijom").GetComponent<Transform>().transform.Translate(new Vector3(0, -100, 0));
     }
 
     public void HideUnlockDialog()
     {
+        ProVideo = false;
         GameObject.Find("ProContainerSaVideoOpcijom").GetComponent<Transform>().transform.Translate(new Vector3(0, 100, 0));
     }
 	

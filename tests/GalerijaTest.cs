@@ -331,6 +331,19 @@ public class GalerijaTest
     }
 
     [Fact]
+    public void EscapeZatvaraDijalogOtkljucavanjaPaTekOndaPitaZaIzlaz()
+    {
+        using var igra = SaMrezom();
+        string izlaz = igra.Pokreni("send _init VideoAdsChecked ima", "send _init Ima_Net 3G", "tap slika8", "key Escape",
+            "show ProContainerSaVideoOpcijom", "show EndObjectContainer", "key Escape", "show EndObjectContainer", "show ExitText");
+        Assert.Equal(0, Igra.Pozicija(izlaz, "ProContainerSaVideoOpcijom").y, 2);
+        string[] izlazak = Igra.Sve(izlaz, "EndObjectContainer");
+        Assert.Equal(0, Igra.Pozicija(izlazak[0], "EndObjectContainer").x, 2);
+        Assert.Equal(-10, Igra.Pozicija(izlazak[1], "EndObjectContainer").x, 2);
+        Assert.Contains("text \"Exit?\"", Igra.Prikaz(izlaz, "ExitText"));
+    }
+
+    [Fact]
     public void NeOstajeUGaleriji()
     {
         using var igra = new Igra();
