@@ -90,6 +90,8 @@ public class GalleryScene : MonoBehaviour
 			setP(true);
 		}
 		brojOtkljucanih = 1;
+		// CallIntro below records this name in Staza: the picture that NazivSlike holds.
+		imeObjekta = "slika" + PlayerPrefs.GetString("NazivSlike", "1");
 		// Kupi is set before this scene loads to reopen the unlock flow right away.
 		if(Kupi==true)
 		{
@@ -812,7 +814,7 @@ public class GalleryScene : MonoBehaviour
 		bool problem = true;
 		// This polls once a second until the file appears or the options panel closes.
 		// ucitanaSlika stops the loop after one successful load, and CallIntro sets it back to
-		// false before a new download.
+		// false before every wait for a picture, cached or not.
 		while(ucitanaSlika == false && startOptions.activeInHierarchy==true)
 		{
 			if(!File.Exists(Application.persistentDataPath + Podesavanja.ime_foldera + Podesavanja.ime_foldera_slike+"/pic_"+int.Parse(PlayerPrefs.GetString ("NazivSlike", "1")) + ".jpg"))
@@ -888,6 +890,7 @@ public class GalleryScene : MonoBehaviour
 						PodesiScenu.instanca.ShowNoInternetDialog();
 					}
 				}
+				www.Dispose();
 		}
 	}
 	
@@ -942,7 +945,6 @@ public class GalleryScene : MonoBehaviour
 			if(!File.Exists(Application.persistentDataPath + Podesavanja.ime_foldera + Podesavanja.ime_foldera_slike+"/pic_"+int.Parse(PlayerPrefs.GetString ("NazivSlike", "1")) + ".jpg"))
 			{
 				{
-					ucitanaSlika = false;
 					Debug.Log("SAD TREBA DA POZOVEM FUNKCIJU KOJA SKIDA VELIKU SLIKU!!!!!!!!");
 					StartCoroutine("DownloadImageOn3G");
 				}
@@ -950,6 +952,7 @@ public class GalleryScene : MonoBehaviour
 		Texture2D tex = new Texture2D(1024,1024);
 			// This waits for the file whether it already exists or is being downloaded, then swaps
 			// the preview and enables play.
+			ucitanaSlika = false;
 			StartCoroutine("WaitToDownloadImage");
 			if(File.Exists(Application.persistentDataPath + Podesavanja.ime_foldera + Podesavanja.ime_foldera_slike+"/pic_"+int.Parse(PlayerPrefs.GetString ("NazivSlike", "1")) + ".jpg")){
 				byte[] bytes = File.ReadAllBytes(Application.persistentDataPath + Podesavanja.ime_foldera + Podesavanja.ime_foldera_slike+"/pic_"+int.Parse(PlayerPrefs.GetString ("NazivSlike", "1")) + ".jpg");

@@ -226,12 +226,12 @@ public class Komunikacija : MonoBehaviour {
 
     public void BannerSize(String s)
     {
-        Podesavanja.bannerHeight = float.Parse(s);
+        Podesavanja.bannerHeight = float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public void BannerSizeFacebook(String s)
     {
-        Podesavanja.bannerHeightFacebook = float.Parse(s);
+        Podesavanja.bannerHeightFacebook = float.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>

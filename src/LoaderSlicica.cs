@@ -408,13 +408,14 @@ public class LoaderSlicica: MonoBehaviour {
 		{	
 			Debug.Log("GRESKA PRILIKOM NETA NEMA JE");
 			File.WriteAllBytes(save_path,www.bytes);
-		
-			dozvoljen_download = true;
 		}
 		else
 		{
 			Debug.Log("GRESKA PRILIKOM NETA" + www.error);
 		}
+		// A failed picture is left for its own download when it is picked, and the rest go on.
+		dozvoljen_download = true;
+		www.Dispose();
 	}
 
 
@@ -443,10 +444,10 @@ public class LoaderSlicica: MonoBehaviour {
 
 		while (!www.isDone) {
 			yield return www;
-			licenceFinished = true;
 		}
 
 		if (www.error == null) {
+			licenceFinished = true;
 			byte[] fileDataLicence;
 			fileDataLicence = www.bytes;
 			File.WriteAllBytes (save_path, fileDataLicence);

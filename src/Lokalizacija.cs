@@ -343,12 +343,12 @@ public class Lokalizacija : MonoBehaviour {
 	}
 	/// <summary>
 	/// Reverses each label's characters one by one, so "ab\ncd" becomes "dc\nba". Line order flips
-	/// along with the letters. Null slots are skipped.
+	/// along with the letters. Null slots, and a label that an earlier slot holds too, are skipped.
 	/// </summary>
 	public void SrediArapski(){
 
 		for(int i=0;i<Tekstovi.Length;i++){
-			if (Tekstovi [i] != null) {
+			if (Tekstovi [i] != null && System.Array.IndexOf(Tekstovi, Tekstovi [i]) == i) {
 				string temp = Tekstovi [i].text;
 				Tekstovi [i].text = string.Empty;
 				for (int j = 0; j < temp.Length; j++) {

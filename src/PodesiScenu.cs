@@ -2408,7 +2408,7 @@ public class PodesiScenu : MonoBehaviour {
             }
         }
 		
-		if(Input.GetKeyDown(KeyCode.L))
+		if(Application.isEditor && Input.GetKeyDown(KeyCode.L))
 		{
 			PlayerPrefs.DeleteAll();
 		}

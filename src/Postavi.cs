@@ -34,11 +34,13 @@ public class Postavi : MonoBehaviour {
 			Debug.Log(www.error);
 		}else{
             GameObject.Find("Main Camera").GetComponent<GalleryScene>().CallIntro();
-            teks = new Texture2D(www.texture.width, www.texture.height, TextureFormat.ARGB32, false);
+            // LoadImageIntoTexture gives teks the picture's own size; each read of www.texture would
+            // make a new texture.
+            teks = new Texture2D(2, 2, TextureFormat.ARGB32, false);
             www.LoadImageIntoTexture(teks);
             // Width over height five, height over height five, so the depth axis is always 0.2;
             // e.g. 1000x500 gives x 0.4, z 0.2.
-            gameObject.transform.localScale = new Vector3((float)www.texture.width/(www.texture.height*5), gameObject.transform.localScale.y, (float)www.texture.height/(www.texture.height * 5) );
+            gameObject.transform.localScale = new Vector3((float)teks.width/(teks.height*5), gameObject.transform.localScale.y, (float)teks.height/(teks.height * 5) );
             GetComponent<Renderer>().material.mainTexture = teks;
 
             PodesiScenu.SetPhoneImage = true;

@@ -236,7 +236,8 @@ public class PuzzlePiece : MonoBehaviour
 
                         float lx = a2-a1;
                         float y = b2-b1;
-                        snapPos = par2.position + new Vector3(lx * offsetPuzzle, (-y) * offsetPuzzle, 0);
+                        // snapPos keeps the height it was given for the joined group.
+                        snapPos = new Vector3(par2.position.x + lx * offsetPuzzle, par2.position.y + (-y) * offsetPuzzle, snapPos.z);
                         
                         
         // Grows toward 1 as backTime rises, reaching the exact spot within 0.1 s.

@@ -52,10 +52,10 @@ public class ScrollAbout : MonoBehaviour {
 						changedPosition = (mouseCurrentY - mouseStartY) / 40f;
 						aboutScreen.transform.Translate(new Vector3(0,changedPosition,0));
 						// The page is clamped to y between -14 and 30.5.
-						if(aboutScreen.position.y + changedPosition > 30.5f){
+						if(aboutScreen.position.y > 30.5f){
 							aboutScreen.transform.position = new Vector3(0,30.5f,-1f);
 						}
-						if(aboutScreen.position.y + changedPosition < -14f){
+						if(aboutScreen.position.y < -14f){
 							aboutScreen.transform.position = new Vector3(0,-14f,-1f);
 						}
 						mouseStartY = mouseCurrentY;
@@ -77,9 +77,9 @@ public class ScrollAbout : MonoBehaviour {
 			Debug.Log ("SPEED end time " + keyUp );
 			Debug.Log ("SPEED S: " + (mouseStartYslide - mouseEndY));
 			Debug.Log ("SPEED L: " + (keyUp - keyDown));
-			// Flick speed in pixels per millisecond from press to release. A tap with zero elapsed
-			// milliseconds divides by zero.
-			speed = (mouseStartYslide - mouseEndY) / (keyUp - keyDown);
+			// Flick speed in pixels per millisecond from press to release. A tap within one
+			// millisecond counts as one.
+			speed = (mouseStartYslide - mouseEndY) / Math.Max(keyUp - keyDown, 1);
 			Debug.Log ("SPEED: " + speed);
 			// After release, the page coasts for 0.2 s at a fifth of the flick speed per frame,
 			// within the same bounds.

@@ -49,7 +49,8 @@ public class GalerijaTest
         Assert.Equal("googleplay", igra.Pref("market"));
         Assert.Equal("oble", igra.Pref("Mode"));
 
-        igra.Pokreni();
+        // L on a keyboard erases nothing outside the editor.
+        igra.Pokreni("key L");
         Assert.Equal("oble", igra.Pref("Mode"));
     }
 

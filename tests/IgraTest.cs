@@ -344,6 +344,19 @@ public class IgraTest
     }
 
     [Fact]
+    public void PosleIzlaskaIzIgreIstaSlikaJeNastavlja()
+    {
+        using var igra = new Igra();
+        string izlaz = igra.Pokreni(Partija(1, "drag pp_r000 0 1", "show pp_r000", "key Escape", "tap yesButton",
+            "show StartMenuChoose", "tap slika1", "show pp_r000"));
+        // Home opens the options of the game's picture; that picture again resumes the saved game.
+        Assert.Contains("active True", Igra.Prikaz(izlaz, "StartMenuChoose"));
+        Assert.Contains("Scene: GamePage", Posle(izlaz, "tap slika1"));
+        string[] komad = Igra.Sve(izlaz, "pp_r000");
+        Assert.Equal(komad[0], komad[1]);
+    }
+
+    [Fact]
     public void KomadSakrivenIvicamaSeCuvaSaIgrom()
     {
         using var igra = new Igra();

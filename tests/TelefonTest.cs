@@ -64,8 +64,10 @@ public class TelefonTest
         // Arabic has no file: English, each label reversed, its lines too.
         Assert.EndsWith("text \"emoH\"", Igra.Prikaz(izlaz, "HomeText"));
         Assert.EndsWith("text \"yrellag eht morf\\nerutcip a kciP\"", Igra.Prikaz(izlaz, "view1"));
-        izlaz = igra.Pokreni("show MoreText");
+        izlaz = igra.Pokreni("show MoreText", "key Escape", "show watchVideoToUnlock");
         Assert.EndsWith("text \"EROM\"", Igra.Prikaz(izlaz, "MoreText"));
+        // In the gallery, a label that two slots hold is reversed once.
+        Assert.EndsWith("text \"oediv hctaW\"", Igra.Prikaz(izlaz, "watchVideoToUnlock"));
         Assert.DoesNotContain("Exception in", izlaz);
     }
 
@@ -151,6 +153,45 @@ public class TelefonTest
         Assert.DoesNotContain("Exception in", izlaz);
     }
 
+    [Fact]
+    public void KesiranaSlikaSeUcitavaIPosleDruge()
+    {
+        using var igra = new Igra();
+        string kes = Path.Combine(igra.Podaci, "Puzzles");
+        Directory.CreateDirectory(Path.Combine(kes, "Thumbs"));
+        Directory.CreateDirectory(Path.Combine(kes, "Pictures"));
+        for (int i = 0; i < 2; i++)
+        {
+            File.WriteAllBytes(Path.Combine(kes, "Thumbs", "thumb_" + i + ".jpg"), Convert.FromBase64String(Mala));
+        }
+        File.WriteAllBytes(Path.Combine(kes, "Pictures", "pic_49.jpg"), Convert.FromBase64String(Velika));
+        File.WriteAllBytes(Path.Combine(kes, "Pictures", "pic_50.jpg"), Convert.FromBase64String(Druga));
+        // Without a network: picture 49 played, then, back in the gallery, picture 50.
+        string izlaz = igra.Pokreni("tap slika49", "tap FirstPlayButton", "key Escape", "tap slika50",
+            "show LoadingButton", "show FirstPlayButton", "tap FirstPlayButton", "show pp_r000");
+        Assert.Contains("active False", Igra.Prikaz(izlaz, "LoadingButton"));
+        Assert.Contains("active True", Igra.Prikaz(izlaz, "FirstPlayButton"));
+        Assert.EndsWith("texture (unnamed) 4x2", Igra.Prikaz(izlaz, "pp_r000"));
+        Assert.DoesNotContain("Exception in", izlaz);
+    }
+
+    [Fact]
+    public void NeuspelaSlikaNeZaustavljaOstaleNiLicencu()
+    {
+        using var igra = new Igra();
+        Mreza(igra, "1", Mala, Velika);
+        string lista = Path.Combine(igra.Podaci, "mreza", "lista.json");
+        string json = File.ReadAllText(lista);
+        int prva = json.IndexOf("velika.png");
+        File.WriteAllText(lista, json.Substring(0, prva) + "nema.png" + json.Substring(prva + "velika.png".Length));
+        string izlaz = igra.Pokreni("send _init Ima_Net WIFI", "wait 5", "show credit");
+        string slike = Path.Combine(igra.Podaci, "Puzzles", "Pictures");
+        Assert.Equal(53, Directory.GetFiles(slike).Length);
+        Assert.False(File.Exists(Path.Combine(slike, "pic_49.jpg")));
+        Assert.EndsWith(Licenca + "\"", Igra.Prikaz(izlaz, "credit"));
+        Assert.DoesNotContain("Exception in", izlaz);
+    }
+
     // ---- Job 14: the phone's messages ----
 
     [Fact]
@@ -222,9 +263,12 @@ public class TelefonTest
     [InlineData("BannerSize 192", "ucitanAdMob", 0.1)]
     [InlineData("BannerSizeFacebook 384", "ucitanFacebook", 0.2)]
     [InlineData("BannerSize 192", "ucitan", 0)]
+    [InlineData("BannerSize 96.5", "ucitanAdMob", 0.05)]
     public void BanerPomeraPodnozjeDokJePanelOtvoren(string visina, string stanje, double pomak)
     {
         using var igra = new Igra();
+        // A phone whose language writes decimals with a comma; the phone sends a point.
+        igra.Okruzenje["LC_ALL"] = "de_DE.UTF-8";
         string izlaz = igra.Pokreni("send _init " + visina, "send _init ChangeBannerLoadedState " + stanje,
             "tap aboutButton", "show Footer", "tap aboutButton", "show Footer");
         string[] podnozje = Igra.Sve(izlaz, "Footer");

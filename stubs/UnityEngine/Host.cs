@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not Unity's code): the host's side, which a real Unity player does
 // itself — it runs the frames, feeds the finger and keys, loads the scenes and prints what the game
-// and the phone say. The start (player/) drives the game through this class.
+// and the phone say. The start (player/) drives the game through this class. The phone's locale
+// (CultureInfo.CurrentCulture) is the machine's: LANG or LC_ALL sets it.
 using System;
 using System.Collections.Generic;
 
@@ -8,12 +9,6 @@ namespace UnityEngine
 {
     public static class Host
     {
-        static Host()
-        {
-            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-            System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-        }
-
         /// <summary>Folder of Application.persistentDataPath (PlayerPrefs live there too).</summary>
         public static string DataPath;
         /// <summary>Folder that Resources.Load reads (src/Resources).</summary>
